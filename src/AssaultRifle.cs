@@ -23,8 +23,6 @@ public class AssaultRifle : MonoBehaviour
     {
         PlayerPrefs.GetInt("AssaultRifleAmmo");
         AssaultRifleAmmo = PlayerPrefs.GetInt("AssaultRifleAmmo");
-        // Overwrites the loaded value, so every Awake starts the rifle at 30 rounds.
-        AssaultRifleAmmo = 30;
     }
 
     private void Update()

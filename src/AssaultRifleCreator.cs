@@ -13,9 +13,6 @@ public class AssaultRifleCreator : MonoBehaviour {
 	public int AssalutRifleInitialBullet;
 	void Awake ()
 	{
-		// The grant flag is deleted on every Awake, so the check below always reads 0 and the
-		// rifle ammo resets to 40 each time this loads.
-		PlayerPrefs.DeleteKey("AssalutRifleInitialBullet");
 		 Rweaponholder = GameObject.FindGameObjectWithTag ("Rweaponholder");
 		 ShootPadParent = GameObject.FindGameObjectWithTag ("ShootPadParent");
 		 

@@ -65,7 +65,7 @@ public class Inventory : MonoBehaviour {
 		InventorySaverGun8 = PlayerPrefs.GetInt ("InventorySaverGun8");
 		InventorySaverGun9 = PlayerPrefs.GetInt ("InventorySaverGun9");
 		TotalSlot = PlayerPrefs.GetInt ("TotalSlot");
-		EmptySlotNumber = PlayerPrefs.GetInt ("EmptySlotNumber");
+		EmptySlotNumber = TotalSlot;
 
 		// A missing TotalSlot key reads as 0, which is taken as a first run: two slots, both free,
 		// are written back.
@@ -83,9 +83,8 @@ public class Inventory : MonoBehaviour {
 			i.transform.SetParent (inventoryPanel.transform);
 			i.transform.localScale = new Vector3 (1, 1, 1);
 		
-			// Each restored gun takes a slot, so EmptySlotNumber ends as the saved count minus the
-			// guns rebuilt here; the loaded value already had those guns deducted when they were
-			// equipped.
+			// Each restored gun takes a slot, so EmptySlotNumber ends as the slot count minus the
+			// guns rebuilt here.
 			EmptySlotNumber--;
 			
 			}

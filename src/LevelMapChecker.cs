@@ -45,7 +45,7 @@ public class LevelMapChecker : MonoBehaviour {
             if(MadLevelManager.MadLevelProfile.IsCompleted("Level18"))
             {
                 LoadingScreenManager.LoadScene(8);
-                if(MadLevelManager.MadLevelProfile.IsCompleted("Leve27"))
+                if(MadLevelManager.MadLevelProfile.IsCompleted("Level27"))
                 {
                     LoadingScreenManager.LoadScene(6);
                 }

@@ -43,15 +43,14 @@ public class Mg35AmmoButton : MonoBehaviour {
         Mg35.Mg35Ammo += 50;//upping ammo value
         AmmoSound.Play();//ammo sound
         PlayerPrefs.SetInt("Mg35Ammo", Mg35.Mg35Ammo);//save  
-        // The target is stored in a static field, so CountTo reads it from there rather than from
-        // the start argument.
+        // The target is handed to CountTo as its start argument.
         target = GameMaster.TotalMoney - 100;//calling target vale
         // The coroutine is stopped by name so a second purchase restarts the animation from the
         // current coins instead of two lerps fighting over the value.
         StopCoroutine("CountTo");//first stop the previous count to 
         StartCoroutine("CountTo", target);//start count to coru
     }
-    IEnumerator CountTo()
+    IEnumerator CountTo(int target)
     {
         float timer = 0;
         while (timer < duration)

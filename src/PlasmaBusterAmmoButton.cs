@@ -44,8 +44,7 @@ public class PlasmaBusterAmmoButton : MonoBehaviour {
             PlasmaBuster.PlasmaBusterAmmo += 5;//upping ammo value
             AmmoSound.Play();//ammo sound
             PlayerPrefs.SetInt("PlasmaBusterAmmo", PlasmaBuster.PlasmaBusterAmmo);//save  
-            // Stored as a static field that the name-started CountTo reads; for example, 450 coins
-            // gives a target of 250.
+            // Handed to the name-started CountTo; for example, 450 coins gives a target of 250.
             target = GameMaster.TotalMoney - 200;//calling target vale
             // Restarts the animation so repeated purchases do not run overlapping count-downs.
             StopCoroutine("CountTo");//first stop the previous count to 
@@ -53,7 +52,7 @@ public class PlasmaBusterAmmoButton : MonoBehaviour {
         }
 
     }
-    IEnumerator CountTo()
+    IEnumerator CountTo(int target)
     {
         float timer = 0;
         while (timer < duration)

@@ -53,7 +53,7 @@ public class PlasmaCanonAmmobutton : MonoBehaviour {
             }
         
     }
-    IEnumerator CountTo()
+    IEnumerator CountTo(int target)
     {
         float timer = 0;
         while (timer < duration)

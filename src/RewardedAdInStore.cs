@@ -75,10 +75,7 @@ public class RewardedAdInStore : MonoBehaviour, AppodealAds.Unity.Common.IReward
 									if(MadLevelProfile.IsCompleted("Level17"))
 									{
 										FreeCoin = 200;
-										// This checks the level name exactly as written, "Leve21";
-										// if no level has that name, the chain always stops at
-										// 200.
-										if(MadLevelProfile.IsCompleted("Leve21"))
+										if(MadLevelProfile.IsCompleted("Level21"))
 										{
 											FreeCoin = 225;
 											if(MadLevelProfile.IsCompleted("Level23"))
@@ -153,7 +150,7 @@ public class RewardedAdInStore : MonoBehaviour, AppodealAds.Unity.Common.IReward
 
 	}
 	public static int target; // Target value for the counter
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float progress = 0; // This float will serve as the 3rd parameter of the lerp function.
 		float timer = 0;
 		// This while loop will always run for the amount of seconds set by the 'duration' variable.

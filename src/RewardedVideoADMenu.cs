@@ -58,9 +58,7 @@ public class RewardedVideoADMenu : MonoBehaviour, AppodealAds.Unity.Common.IRewa
 									if(MadLevelProfile.IsCompleted("Level17"))
 									{
 										FreeCoin = 200;
-										// Same "Leve21" name as in the store script; the reward
-										// tops out at 200 unless a level has that exact name.
-										if(MadLevelProfile.IsCompleted("Leve21"))
+										if(MadLevelProfile.IsCompleted("Level21"))
 										{
 											FreeCoin = 225;
 											if(MadLevelProfile.IsCompleted("Level23"))
@@ -123,7 +121,7 @@ public class RewardedVideoADMenu : MonoBehaviour, AppodealAds.Unity.Common.IRewa
 		PlayerPrefs.SetInt("TotalNumberofRewardedVideoAd",RewardedVideoAdButton.TotalNumberofRewardedVideoAd);
 		ADTime = 1;
 	}
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float progress = 0; // This float will serve as the 3rd parameter of the lerp function.
 		float timer = 0;
 		// This while loop will always run for the amount of seconds set by the 'duration' variable.

@@ -87,9 +87,7 @@ public class RewardedVideoAdButton : MonoBehaviour, AppodealAds.Unity.Common.IRe
 											if(MadLevelProfile.IsCompleted("Level17"))
 											{
 											FreeCoin = 200;
-												// Same "Leve21" spelling as the other scripts, so
-												// the chain matches them.
-												if(MadLevelProfile.IsCompleted("Leve21"))
+												if(MadLevelProfile.IsCompleted("Level21"))
 												{
 													FreeCoin = 225;
 													if(MadLevelProfile.IsCompleted("Level23"))
@@ -162,7 +160,7 @@ public class RewardedVideoAdButton : MonoBehaviour, AppodealAds.Unity.Common.IRe
 		return false;
 	}
 	
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float progress = 0; // This float will serve as the 3rd parameter of the lerp function.
 		float timer = 0;
 		// This while loop will always run for the amount of seconds set by the 'duration' variable.

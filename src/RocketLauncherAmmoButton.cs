@@ -46,13 +46,12 @@ public class RocketLauncherAmmoButton : MonoBehaviour {
 			// The target is taken from the balance at the moment of the click, so a second buy
 			// mid-animation restarts from the current, partly reduced value.
 			target = GameMaster.TotalMoney - 100;
-			// String-based stop and start are paired so only one countdown runs; StartCoroutine by
-			// name with an argument does not fit a parameterless method.
+			// String-based stop and start are paired so only one countdown runs.
 			StopCoroutine ("CountTo");
 			StartCoroutine ("CountTo", target);
 		}
 	}
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float timer = 0;
 		while (timer < duration) {
 			float progress = timer / duration;

@@ -17,6 +17,7 @@ public class ShootingMecahnicsWithButton :MonoBehaviour {
 	public void Shoot() {
 		if(GameObject.FindGameObjectWithTag("RocketLauncher"))
 		{
+			rocketlaunchershoot = GameObject.FindGameObjectWithTag("RocketLauncher").GetComponent<RocketLauncher>();
 			// Each call adds another listener, so repeated calls make one click fire Shoot several
 			// times.
 			newButton.onClick.AddListener (rocketlaunchershoot.Shoot);

@@ -51,7 +51,7 @@ public class ShotgunAmmoButton : MonoBehaviour {
 			StartCoroutine ("CountTo", target);
 		}
 	}
-		IEnumerator CountTo (){
+		IEnumerator CountTo(int target){
 		float timer = 0;  
 		while (timer < duration) {
 			float progress = timer / duration;

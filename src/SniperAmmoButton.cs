@@ -56,7 +56,7 @@ public class SniperAmmoButton : MonoBehaviour {
 			
 		}
 	}
-	IEnumerator CountTo (){
+	IEnumerator CountTo(int target){
 		float timer = 0;  
 		while (timer < duration) {
 			float progress = timer / duration;

@@ -60,7 +60,7 @@ public class SubMachinegunAmmoButton : MonoBehaviour {
 		StartCoroutine("CountTo",target);
 		}		
 	}
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float timer = 0f;
 		while (timer < duration) {
 			float progress = timer / duration;

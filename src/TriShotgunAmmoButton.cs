@@ -64,7 +64,7 @@ public class TriShotgunAmmoButton : MonoBehaviour
 		}	
 		
 	}	
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float timer = 0f;
 		while (timer < duration) {
 			float progress = timer / duration;

@@ -54,7 +54,7 @@ public class TwotimesReward : MonoBehaviour,IRewardedVideoAdListener
 			Appodeal.show (Appodeal.REWARDED_VIDEO);
 		
 	}
-	IEnumerator CountTo() {
+	IEnumerator CountTo(int target) {
 		float timer = 0f;
 		while (timer < duration) {
 			float progress = timer / duration;
