@@ -139,14 +139,14 @@ public class MenuTests : Play
     public void Menu_chest_waits_between_views_and_stays_shut_with_no_video_loaded()
     {
         RewardedVideoAdButton chest = Wire(Add<RewardedVideoAdButton>());
-        chest.msTowait = 300f;
+        chest.msTowait = 1000f;
         chest.chestButton.interactable = false;
         Button open = Hook(chest, "chestButton", "chestClick");
         Host.Frame();
         Assert.True(Host.Click(open));
         Host.Frame();
         Assert.False(open.interactable);
-        Thread.Sleep(350);
+        Thread.Sleep(1100);
         Host.Frame();
         Assert.True(open.interactable);
 

@@ -50,7 +50,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -84,7 +83,7 @@ namespace UnityEngine
             c.owner = this;
             if (c is Transform t)
             {
-                if (components.Count > 0) { t.Replace((Transform)components[0]); components[0] = t; }
+                if (components.Count > 0) { t.Replace((Transform)components[0]); components[0].destroyed = true; components[0] = t; }
                 else components.Add(t);
             }
             else components.Add(c);
@@ -106,7 +105,7 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return owner; } }
         public Transform transform { get { return owner.transform; } }
-        public string tag { get { return owner.tag; } set { owner.tag = value; } }
+        public string tag { get { return owner.tag; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
     }
