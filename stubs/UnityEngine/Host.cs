@@ -23,7 +23,7 @@ namespace UnityEngine
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
         public static readonly List<Exception> errors = new List<Exception>();   // what the scripts threw, as Unity logs it
-        public static int frameCount { get; private set; }
+        static int frameCount;
         internal static event Action resetting;
 
         // No objects, empty PlayerPrefs, time 0, timeScale 1, no scene.

@@ -106,7 +106,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return owner; } }
         public Transform transform { get { return owner.transform; } }
         public string tag { get { return owner.tag; } }
-        public override string name { get { return owner.name; } set { owner.name = value; } }
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
     }
 
@@ -198,19 +197,7 @@ namespace UnityEngine
             if (value == null || value is string || value.GetType().IsValueType || value is Delegate) return value;
             if (value is Object o) return map.TryGetValue(o, out Object mapped) ? mapped : o;
             if (value is UnityEvent e) return e.CopyWith(map);
-            if (value is Array a)
-            {
-                Array copy = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
-                for (int i = 0; i < a.Length; i++) copy.SetValue(CopyValue(a.GetValue(i), map), i);
-                return copy;
-            }
             Type type = value.GetType();
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                var copy = (IList)Activator.CreateInstance(type);
-                foreach (object item in (IList)value) copy.Add(CopyValue(item, map));
-                return copy;
-            }
             if (type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(Type.EmptyTypes) != null)
             {
                 object copy = Activator.CreateInstance(type);

@@ -34,7 +34,6 @@ namespace UnityEngine
     {
         public Vector3 point { get; internal set; }
         public Collider collider { get; internal set; }
-        public float distance { get; internal set; }
         public Transform transform { get { return collider.transform; } }
     }
 
@@ -82,7 +81,7 @@ namespace UnityEngine
                 float distance = along - (float)Math.Sqrt(r2 - miss2);
                 if (distance > maxDistance || distance >= best) continue;
                 best = distance;
-                hitInfo = new RaycastHit { point = ray.origin + ray.direction * distance, collider = c, distance = distance };
+                hitInfo = new RaycastHit { point = ray.origin + ray.direction * distance, collider = c };
             }
             return !(hitInfo.collider is null);
         }

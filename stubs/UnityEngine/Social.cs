@@ -24,7 +24,6 @@ namespace UnityEngine.SocialPlatforms
     {
         readonly LocalUser user = new LocalUser();
         public readonly Dictionary<string, double> progress = new Dictionary<string, double>();   // stand-in only
-        public int achievementsShown;   // stand-in only
 
         public ILocalUser localUser { get { return user; } }
         public void ReportProgress(string achievementID, double progress, Action<bool> callback)
@@ -32,7 +31,7 @@ namespace UnityEngine.SocialPlatforms
             this.progress[achievementID] = progress;
             if (callback != null) callback(true);
         }
-        public void ShowAchievementsUI() { achievementsShown++; }
+        public void ShowAchievementsUI() { }
 
         class LocalUser : ILocalUser
         {

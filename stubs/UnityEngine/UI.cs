@@ -13,7 +13,6 @@ namespace UnityEngine.Events
         [NonSerialized] readonly List<UnityAction> listeners = new List<UnityAction>();
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
 
         // Listeners added during the call run from the next one, as in Unity.
         public void Invoke()
@@ -56,9 +55,8 @@ namespace UnityEngine.UI
     public class Slider : MonoBehaviour
     {
         float current;
-        public float minValue;
         public float maxValue = 1f;
-        public float value { get { return current; } set { current = Mathf.Clamp(value, minValue, maxValue); } }
+        public float value { get { return current; } set { current = Mathf.Clamp(value, 0f, maxValue); } }
     }
 
     public class Scrollbar : MonoBehaviour
