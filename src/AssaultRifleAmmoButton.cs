@@ -14,6 +14,7 @@ public class AssaultRifleAmmoButton : MonoBehaviour
     public AudioSource AmmoSound;
     int AssaultRiflefullAmmo = 300;
     private float duration = 2f;
+    private float countEnd;
     public static int target;
 
     void Start()
@@ -44,6 +45,8 @@ public class AssaultRifleAmmoButton : MonoBehaviour
 
     public void AssaultRifleAmmoBuy()
     {
+        // A click while the last count runs completes it first, so its charge is kept.
+        if (Time.time < countEnd) GameMaster.TotalMoney = target;
         if (GameMaster.TotalMoney >= 150 )
         {
             AssaultRifle.AssaultRifleAmmo += 40;
@@ -53,6 +56,7 @@ public class AssaultRifleAmmoButton : MonoBehaviour
             // Remaining coins after this purchase, e.g. 400 becomes 250; the coroutine moves
             // TotalMoney toward it.
             target = GameMaster.TotalMoney - 150;
+            countEnd = Time.time + duration;
             // Stops a running count first so two purchases do not lerp the same total at once.
             StopCoroutine("CountTo");
             StartCoroutine("CountTo", target);

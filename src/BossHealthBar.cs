@@ -23,12 +23,13 @@ public class BossHealthBar : MonoBehaviour
     {
         BossHealth.value = health;
 
-        // Tests the inspector field, not the static health that takes damage.
-        if (HealthBoss == 0) 
+        // Once the health that takes damage is gone, the kill is reported once and the bar stops.
+        if (health <= 0) 
         {
    
             ((GooglePlayGames.PlayGamesPlatform)Social.Active).IncrementAchievement("ACHIEVEMENT_ID_PLACEHOLDER", 5, (bool success) => {
                 });
+            enabled = false;
         }
 
     }

@@ -18,8 +18,9 @@ public class GameMaster : MonoBehaviour
 
     public static void KillEnemy(Enemy enemy)//public static collum for enemy script
     {
-        // Based on Money, not the in-progress count, so quick kills each add to the latest value.
-        target = Money + enemy.moneyDrop;
+        // Based on the running count's target where it is ahead of Money, so quick kills each add
+        // to the latest value.
+        target = Mathf.Max(Money, target) + enemy.moneyDrop;
         gamemaster.StopCoroutine("CountTo");
         gamemaster.StartCoroutine("CountTo", target);
         Destroy(enemy.gameObject);
@@ -35,6 +36,7 @@ public class GameMaster : MonoBehaviour
         TotalMoney = PlayerPrefs.GetInt("TotalMoney") + Money;
 
         Money = 0;
+        target = 0;
 }
 public void Update()
     {

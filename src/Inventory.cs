@@ -240,8 +240,7 @@ public class Inventory : MonoBehaviour {
 	/// </summary>
 	public void BuySlot(){
 		if(TotalSlot < 5){
-		// Strict greater-than: exactly 1000 coins cannot buy a slot.
-		if (GameMaster.TotalMoney > 1000) {
+		if (GameMaster.TotalMoney >= 1000) {
 			TotalSlot++;
 			EmptySlotNumber ++;
 			PlayerPrefs.SetInt("EmptySlotNumber",EmptySlotNumber);
@@ -280,12 +279,12 @@ public class Inventory : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Equip handlers take a free slot and add the gun prefab to the panel; they do not check
-	/// whether the gun is already equipped, so repeated clicks add duplicates and use more slots.
+	/// Equip handlers take a free slot and add the gun prefab to the panel, unless the gun is
+	/// already equipped.
 	/// </summary>
 	public void InventoryFirstGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun1 != 0) {
 						// Reparenting can change the instance's scale, so it is reset to 1 after
 						// SetParent.
 						i = Instantiate (inventoryclass [0]);
@@ -301,7 +300,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventorySecondGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun2 != 1) {
 						i = Instantiate (inventoryclass [1]);
 						i.transform.SetParent (inventoryPanel.transform);
 						i.transform.localScale = new Vector3 (1, 1, 1);
@@ -313,7 +312,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventoryThirdGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun3 != 1) {
 						i = Instantiate (inventoryclass [2]);
 						InventorySaverGun3 = 1;
 						i.transform.SetParent (inventoryPanel.transform);
@@ -325,7 +324,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventoryFourthGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun4 != 1) {
 						i = Instantiate (inventoryclass [3]);
 						InventorySaverGun4 = 1;
 						i.transform.SetParent (inventoryPanel.transform);
@@ -337,7 +336,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventoryFifthGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun5 != 1) {
 						i = Instantiate (inventoryclass [4]);
 						InventorySaverGun5 = 1;
 						i.transform.SetParent (inventoryPanel.transform);
@@ -349,7 +348,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventorySixthGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun6 != 1) {
 						i = Instantiate (inventoryclass [5]);
 						InventorySaverGun6 = 1;
 						i.transform.SetParent (inventoryPanel.transform);
@@ -361,7 +360,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventorySeventhGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun7 != 1) {
 						i = Instantiate (inventoryclass [6]);
 						InventorySaverGun7 = 1;
 						i.transform.SetParent (inventoryPanel.transform);
@@ -373,7 +372,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void InventoryEighthGun()
 	{
-		if (EmptySlotNumber > 0) {
+		if (EmptySlotNumber > 0 && InventorySaverGun8 != 1) {
 						i = Instantiate (inventoryclass [7]);
 						InventorySaverGun8 = 1;
 						i.transform.SetParent (inventoryPanel.transform);
@@ -385,7 +384,7 @@ public class Inventory : MonoBehaviour {
 	}
 
 	public void InventoryNinethGun() {
-		if (EmptySlotNumber > 0)
+		if (EmptySlotNumber > 0 && InventorySaverGun9 != 1)
 		{
 			i = Instantiate (inventoryclass [8]);
 			InventorySaverGun9 = 1;
@@ -398,21 +397,22 @@ public class Inventory : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unequip handlers remove the first object found with the gun's tag and free a slot.
+	/// Unequip handlers remove the first object found with the gun's tag and free a slot, if the
+	/// gun is equipped.
 	/// </summary>
 	public void DeInventoryFirstGun()
 	{
+		if (InventorySaverGun1 != 0) return;
 		Destroy (GameObject.FindGameObjectWithTag ("FirstGun"));
 		InventorySaverGun1 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun1", InventorySaverGun1);
-		// The slot is freed even when no tagged object existed, so calling this twice raises the
-		// free count above the real number of empty slots.
 		EmptySlotNumber++;
 		PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
 	}
 
 	public void DeInventorySecondGun()
 	{
+		if (InventorySaverGun2 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("SecondGun"));
 		InventorySaverGun2 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun2", InventorySaverGun2);
@@ -421,6 +421,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void DeInventoryThirdGun()
 	{
+		if (InventorySaverGun3 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("ThirdGun"));
 		InventorySaverGun3 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun3", InventorySaverGun3);
@@ -429,6 +430,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void DeInventoryFourthGun()
 	{
+		if (InventorySaverGun4 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("FourthGun"));
 		InventorySaverGun4 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun4", InventorySaverGun4);
@@ -437,6 +439,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void DeInventoryFifthGun()
 	{
+		if (InventorySaverGun5 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("FifthGun"));
 		InventorySaverGun5 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun5", InventorySaverGun5);
@@ -445,6 +448,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void DeInventorySixthGun()
 	{
+		if (InventorySaverGun6 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("SixthGun"));
 		InventorySaverGun6 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun6", InventorySaverGun6);
@@ -453,6 +457,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void DeInventorySeventhGun()
 	{
+		if (InventorySaverGun7 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("SeventhGun"));
 		InventorySaverGun7 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun7", InventorySaverGun7);
@@ -461,6 +466,7 @@ public class Inventory : MonoBehaviour {
 	}
 	public void DeInventoryEighthGun()
 	{
+		if (InventorySaverGun8 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("EighthGun"));
 		InventorySaverGun8 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun8", InventorySaverGun8);
@@ -469,6 +475,7 @@ public class Inventory : MonoBehaviour {
 	}
 
 	public void DeInventoryNinethGun() {
+		if (InventorySaverGun9 != 1) return;
 		Destroy (GameObject.FindGameObjectWithTag ("NinethGun"));
 		InventorySaverGun9 = 2;
 		PlayerPrefs.SetInt ("InventorySaverGun9", InventorySaverGun9);

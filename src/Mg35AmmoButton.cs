@@ -16,6 +16,7 @@ public class Mg35AmmoButton : MonoBehaviour {
     public AudioSource AmmoSound;
     int Mg35fullAmmo = 300;//full Ammo checker
 	float duration = 2.0f;//counting time
+	float countEnd;//end of the running count
 	public static int target;//target to count coin
     void Start()
     {
@@ -40,11 +41,14 @@ public class Mg35AmmoButton : MonoBehaviour {
     }
     public void ShotgunAmmoBuyButton()
     {
+        // A click while the last count runs completes it first, so its charge is kept.
+        if (Time.time < countEnd) GameMaster.TotalMoney = target;
         Mg35.Mg35Ammo += 50;//upping ammo value
         AmmoSound.Play();//ammo sound
         PlayerPrefs.SetInt("Mg35Ammo", Mg35.Mg35Ammo);//save  
         // The target is handed to CountTo as its start argument.
         target = GameMaster.TotalMoney - 100;//calling target vale
+        countEnd = Time.time + duration;
         // The coroutine is stopped by name so a second purchase restarts the animation from the
         // current coins instead of two lerps fighting over the value.
         StopCoroutine("CountTo");//first stop the previous count to 

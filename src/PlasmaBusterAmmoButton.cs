@@ -16,6 +16,7 @@ public class PlasmaBusterAmmoButton : MonoBehaviour {
     public AudioSource AmmoSound;
     int PlasmaBusterfullAmmo = 100;//full Ammo checker
 	float duration = 2.0f;//counting time
+	float countEnd;//end of the running count
 	public static int target;//target to count coin
     void Start()
     {
@@ -39,13 +40,16 @@ public class PlasmaBusterAmmoButton : MonoBehaviour {
     }
     public void PalsmaBusterAmmoBuy()
     {
-        if (GameMaster.TotalMoney >200)
+        // A click while the last count runs completes it first, so its charge is kept.
+        if (Time.time < countEnd) GameMaster.TotalMoney = target;
+        if (GameMaster.TotalMoney >=200)
         {
             PlasmaBuster.PlasmaBusterAmmo += 5;//upping ammo value
             AmmoSound.Play();//ammo sound
             PlayerPrefs.SetInt("PlasmaBusterAmmo", PlasmaBuster.PlasmaBusterAmmo);//save  
             // Handed to the name-started CountTo; for example, 450 coins gives a target of 250.
             target = GameMaster.TotalMoney - 200;//calling target vale
+            countEnd = Time.time + duration;
             // Restarts the animation so repeated purchases do not run overlapping count-downs.
             StopCoroutine("CountTo");//first stop the previous count to 
             StartCoroutine("CountTo", target);//start count to coru

@@ -16,6 +16,7 @@ public class PlasmaCanonAmmobutton : MonoBehaviour {
     public AudioSource AmmoSound;
     int PlasmaCanonfullAmmo = 300;//full Ammo checker
 	float duration = 2.0f;//counting time
+	float countEnd;//end of the running count
 	public static int target;//target to count coin
     void Start()
     {
@@ -39,7 +40,9 @@ public class PlasmaCanonAmmobutton : MonoBehaviour {
     }
     public void PlasmaCanonAmmoBuy()
     {
-        if (GameMaster.TotalMoney > 100)
+        // A click while the last count runs completes it first, so its charge is kept.
+        if (Time.time < countEnd) GameMaster.TotalMoney = target;
+        if (GameMaster.TotalMoney >= 100)
         {
             PlasmaCanon.PlasmaCanonAmmo += 40;//upping ammo value
                 AmmoSound.Play();//ammo sound
@@ -47,6 +50,7 @@ public class PlasmaCanonAmmobutton : MonoBehaviour {
                 // The target is kept in a static field for CountTo; for example, 340 coins gives a
                 // target of 240.
                 target = GameMaster.TotalMoney - 100;//calling target vale
+                countEnd = Time.time + duration;
                 // Stopping by name keeps only one count-down running after rapid purchases.
                 StopCoroutine("CountTo");//first stop the previous count to 
                 StartCoroutine("CountTo", target);//start count to coru

@@ -40,7 +40,7 @@ public class Player : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		HandleHealth ();
-		if (currenthealth == -1 || currenthealth == -2) {//Error sloution
+		if (currenthealth < 0) {//Error sloution
 			currenthealth = 0;
 		}
 	}

@@ -95,8 +95,7 @@ public class PlayerHealthUpgrade : MonoBehaviour {
     }
     public void OnCLickOnHealthUpgrade()
     {
-        // Needs strictly more coins than the cost; with exactly the cost, the purchase is refused.
-        if (GameMaster.TotalMoney > HealthUpgradeCost)
+        if (GameMaster.TotalMoney >= HealthUpgradeCost)
         {
             GameMaster.TotalMoney -= HealthUpgradeCost;
             HealthPlayer.Health += HealthUpgradeValue;

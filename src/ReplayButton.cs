@@ -12,15 +12,14 @@ public class ReplayButton : MonoBehaviour
 		
 		Time.timeScale = 1f;
 		ButtonSound.Play();
-		// Completion of Level9, Level18 and Level27 picks the band that replaynumber is checked
-		// against: 1–8, 9–17, 18–26 or 27–36. If replaynumber falls outside the current band, no
-		// scene loads.
-		if(MadLevelProfile.IsCompleted("Level9"))
+		// replaynumber picks the band it is checked against: 1–8, 9–17, 18–26 or 27–36, so the
+		// level just played loads again whatever the progress.
+		if(ReplayFunction.replaynumber >= 9)
 		{
 			
-			if(MadLevelProfile.IsCompleted("Level18"))
+			if(ReplayFunction.replaynumber >= 18)
 			{
-				if(MadLevelProfile.IsCompleted("Level27"))
+				if(ReplayFunction.replaynumber >= 27)
 				{
 					if(ReplayFunction.replaynumber == 27)
 					{

@@ -108,7 +108,7 @@ public class RewardedAdInStore : MonoBehaviour, AppodealAds.Unity.Common.IReward
 			}
 		chestTimer.text = "FREE " + FreeCoin.ToString() + "  Coins";
 
-		if (!chestButton.IsInteractable())
+		if (!chestButton.IsInteractable() && RewardedVideoAdButton.TotalNumberofRewardedVideoAd < 8)
 		{
 			if (IsChestReady())
 			{
@@ -162,6 +162,8 @@ public class RewardedAdInStore : MonoBehaviour, AppodealAds.Unity.Common.IReward
 			yield return null;
 			timer += Time.deltaTime;
 		}
+		// Lands on the target, which the truncated lerp can stop short of.
+		GameMaster.TotalMoney = target;
 	}
 	
 	

@@ -133,6 +133,8 @@ public class RewardedVideoADMenu : MonoBehaviour, AppodealAds.Unity.Common.IRewa
 			yield return null;
 			timer += Time.deltaTime;
 		}
+		// Lands on the target, which the truncated lerp can stop short of.
+		GameMaster.TotalMoney = target;
 	}
 	
 	

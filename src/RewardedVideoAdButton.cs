@@ -172,6 +172,8 @@ public class RewardedVideoAdButton : MonoBehaviour, AppodealAds.Unity.Common.IRe
 			yield return null;
 			timer += Time.deltaTime;
 		}
+		// Lands on the target, which the truncated lerp can stop short of.
+		GameMaster.TotalMoney = target;
 	}
 	
 	

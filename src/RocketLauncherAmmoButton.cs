@@ -21,6 +21,7 @@ public class RocketLauncherAmmoButton : MonoBehaviour {
 	public AudioSource AmmoSound;
 	public static int target;
 	private float duration = 2;
+	private float countEnd;
 
 	void Update () {
 
@@ -37,15 +38,16 @@ public class RocketLauncherAmmoButton : MonoBehaviour {
 	}
 
 	public void RocketlauncherAmmoBuy() {
-		// Strict greater-than: a balance of exactly 100 cannot buy, although Update only disables
-		// the button below 100.
-		if (GameMaster.TotalMoney > 100) {
+		// A click while the last count runs completes it first, so its charge is kept.
+		if (Time.time < countEnd) GameMaster.TotalMoney = target;
+		if (GameMaster.TotalMoney >= 100) {
 			RocketLauncher.RocketLauncherAmmo += 5;
 			AmmoSound.Play ();
 			PlayerPrefs.SetInt ("RocketLauncherAmmo", RocketLauncher.RocketLauncherAmmo);
-			// The target is taken from the balance at the moment of the click, so a second buy
-			// mid-animation restarts from the current, partly reduced value.
+			// The target is taken from the balance at the moment of the click, after a running
+			// count was completed.
 			target = GameMaster.TotalMoney - 100;
+			countEnd = Time.time + duration;
 			// String-based stop and start are paired so only one countdown runs.
 			StopCoroutine ("CountTo");
 			StartCoroutine ("CountTo", target);

@@ -11,6 +11,7 @@ public class ShellExplosion : MonoBehaviour {
       public float m_ExplosionForce = 1000f;
       public float m_MaxLifeTime = 2f;
       public float m_ExplosionRadius = 5f;
+      bool exploded;
 
       void Start ()
       {
@@ -19,6 +20,9 @@ public class ShellExplosion : MonoBehaviour {
       }
     void OnTriggerEnter(Collider other)
       {
+          // Explodes on the first contact only, also when several start in the same step.
+          if (exploded) return;
+          exploded = true;
           // The sphere finds colliders on every layer; m_TankMask plays no part in this search.
           Collider[] colliders = Physics.OverlapSphere (transform.position, m_ExplosionRadius);
                    for (int i = 0; i < colliders.Length; i++) {

@@ -16,6 +16,7 @@ public class ShotgunAmmoButton : MonoBehaviour {
 	public static int target;
 	private int ShotgunfullAmmo = 200;
 	private float duration = 2;
+	private float countEnd;
 
 	void Start () {
 		PlayerPrefs.GetInt ("ShotgunAmmo");
@@ -37,8 +38,9 @@ public class ShotgunAmmoButton : MonoBehaviour {
 	}
 		
 	public void ShotgunAmmoBuyButton() {
-		// Strict greater-than: exactly 100 coins cannot buy.
-		if (GameMaster.TotalMoney > 100) {
+		// A click while the last count runs completes it first, so its charge is kept.
+		if (Time.time < countEnd) GameMaster.TotalMoney = target;
+		if (GameMaster.TotalMoney >= 100) {
 			Shotgun.ShotgunAmmo += 25;
 			// Buying shotgun ammo sets and saves the tutorial flag to 1.
 			Storetutorial.AmmoTutorialint = 1;
@@ -47,6 +49,7 @@ public class ShotgunAmmoButton : MonoBehaviour {
 			// Same countdown pattern as the other ammo buttons: the target is fixed at click time
 			// and eased toward over two seconds.
 			target = GameMaster.TotalMoney - 100;
+			countEnd = Time.time + duration;
 			StopCoroutine ("CountTo");
 			StartCoroutine ("CountTo", target);
 		}

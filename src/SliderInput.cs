@@ -244,7 +244,7 @@ public class SliderInput : MonoBehaviour
                 Levelthumbnails[9].transform.localScale = Vector3.Lerp(Levelthumbnails[9].transform.localScale, new Vector3(1, 1, 1), 0.1f);
 
             }
-            else if (MyScrollBar.GetComponent<Scrollbar>().value >= 0.9f && MyScrollBar.GetComponent<Scrollbar>().value < 1f)
+            else if (MyScrollBar.GetComponent<Scrollbar>().value >= 0.9f && MyScrollBar.GetComponent<Scrollbar>().value <= 1f)
             {
                 Levelthumbnails[0].transform.localScale = Vector3.Lerp(Levelthumbnails[0].transform.localScale, new Vector3(1, 1, 1), 0.1f);
                 Levelthumbnails[1].transform.localScale = Vector3.Lerp(Levelthumbnails[1].transform.localScale, new Vector3(1, 1, 1), 0.1f);

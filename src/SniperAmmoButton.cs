@@ -16,6 +16,7 @@ public class SniperAmmoButton : MonoBehaviour {
 	public static int target;
 	private int SniperfullAmmo = 400;
 	private float duration = 2;
+	private float countEnd;
 	
 	
 
@@ -43,13 +44,15 @@ public class SniperAmmoButton : MonoBehaviour {
 	}
 	
 	public void SniperAmmoBuy() {
-		// Strict greater-than: exactly 200 coins cannot buy.
-		if (GameMaster.TotalMoney > 200) {
+		// A click while the last count runs completes it first, so its charge is kept.
+		if (Time.time < countEnd) GameMaster.TotalMoney = target;
+		if (GameMaster.TotalMoney >= 200) {
 			Sniper.SniperAmmo += 40;
 			AmmoSound.Play ();
 			PlayerPrefs.SetInt ("SniperAmmo", Sniper.SniperAmmo);
 			// Target is current balance minus 200, e.g. 750 becomes 550 over two seconds.
 			target = GameMaster.TotalMoney - 200;
+			countEnd = Time.time + duration;
 			StopCoroutine ("CountTo");
 			StartCoroutine ("CountTo", target);
 			

@@ -15,6 +15,7 @@ public class SubMachinegunAmmoButton : MonoBehaviour {
 	public AudioSource AmmoSound;
 	public static int target;
 	private float duration = 2f; // The amount of time to complete the coroutine
+	private float countEnd; // When the running countdown ends
 	
 	// Use this for initialization
 	void Start () {
@@ -45,9 +46,11 @@ public class SubMachinegunAmmoButton : MonoBehaviour {
 }
 	public void SubMachineGunAmmoBuy()
 	{
+		// A click while the last count runs completes it first, so its charge is kept.
+		if (Time.time < countEnd) GameMaster.TotalMoney = target;
 		//Submachine gun Cost 100
 		//Submachine gun Ammo 50
-		if(GameMaster.TotalMoney > 100)
+		if(GameMaster.TotalMoney >= 100)
 		{
 		SubMachineGun.SubMachineGunAmmo = SubMachineGun.SubMachineGunAmmo + 50;
 		AmmoSound.Play();
@@ -55,6 +58,7 @@ public class SubMachinegunAmmoButton : MonoBehaviour {
 		PlayerPrefs.SetInt("SubMachineGunAmmo",SubMachineGun.SubMachineGunAmmo);
 		//deducting money from total money
 		target = GameMaster.TotalMoney - 100;
+		countEnd = Time.time + duration;
 		// Stopping first leaves only one countdown driving TotalMoney toward the latest target.
 		StopCoroutine("CountTo");
 		StartCoroutine("CountTo",target);

@@ -15,6 +15,7 @@ public class TriShotgunAmmoButton : MonoBehaviour
 	public AudioSource AmmoSound;
 	public static int target;
 	private float duration = 2f; // The amount of time to complete the coroutine
+	private float countEnd; // When the running countdown ends
 	
 	void Start ()
 	{
@@ -48,9 +49,11 @@ public class TriShotgunAmmoButton : MonoBehaviour
 	}
 	public void TriShotgunAmmoBuyButton()
 	{
+		// A click while the last count runs completes it first, so its charge is kept.
+		if (Time.time < countEnd) GameMaster.TotalMoney = target;
 		//TriShotgun Gun Cost 200
 		//TriShotgun bullets count 25
-		if(GameMaster.TotalMoney > 200)
+		if(GameMaster.TotalMoney >= 200)
 		{
 			TriShotGun.TriShotgunAmmo = TriShotGun.TriShotgunAmmo + 25;
 			AmmoSound.Play();
@@ -58,6 +61,7 @@ public class TriShotgunAmmoButton : MonoBehaviour
 			// Coins are not taken at once, because CountTo eases TotalMoney down to this target
 			// over about two seconds.
 			target = GameMaster.TotalMoney - 200;
+			countEnd = Time.time + duration;
 			StopCoroutine("CountTo");
 			StartCoroutine("CountTo",target);		
 			

@@ -65,6 +65,8 @@ public class TwotimesReward : MonoBehaviour,IRewardedVideoAdListener
 			yield return null;
 			timer += Time.deltaTime;
 		}
+		// Lands on the target, which the truncated lerp can stop short of.
+		GameMaster.Money = target;
 	}
 	#region IRewardedVideoAdListener implementation
 	public void onRewardedVideoLoaded ()

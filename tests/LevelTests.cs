@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Numerics;
 using System.Reflection;
 using AppodealAds.Unity.Api;
+using GooglePlayGames;
 using MadLevelManager;
 using UnityEngine;
 using UnityEngine.Events;
@@ -268,13 +269,15 @@ public class LevelTests : Play
         GameObject shell = Obj("shell");
         shell.AddComponent<Collider>().isTrigger = true;
         Wire(shell.AddComponent<ShellExplosion>());
-        Enemy near = Body(0.55f), far = Body(3f), bodiless = MakeEnemy(Obj("no body"));
+        Enemy near = Body(0.55f), beside = Body(-0.55f), far = Body(3f), bodiless = MakeEnemy(Obj("no body"));
         bodiless.GetComponent<Collider>().radius = 0.1f;
         bodiless.transform.position = new Vector3(0f, 0f, -3f);
         GameObject effect = Obj("effect");
         effect.AddComponent<Destroyexplosion>();
         Host.Frame();
+        // Two bodies touch the shell at once, yet it explodes only on the first contact.
         Assert.Equal(11f, near.stats.Health, 1);
+        Assert.Equal(11f, beside.stats.Health, 1);
         Assert.Equal(60f, far.stats.Health, 1);
         Assert.Equal(100f, bodiless.stats.Health);
 
@@ -515,20 +518,40 @@ public class LevelTests : Play
         money.gameObject.AddComponent<MoneyText>();
         BossHealthBar boss = Wire(Add<BossHealthBar>());
         boss.HealthBoss = 300f;
-        Enemy enemy = MakeEnemy(Obj("enemy", "Enemy"));
+        Enemy enemy = MakeEnemy(Obj("enemy", "Enemy")), second = MakeEnemy(Obj("second", "Enemy"));
         enemy.moneyDrop = 10;
         Host.Frame();
 
         enemy.DamageEnemy(100f);
+        second.DamageEnemy(100f);
         Assert.Equal("dead", enemy.GetComponent<Animator>().playedState);
         Assert.False(enemy.GetComponent<Collider>().enabled);
         Host.Run(1f);
         Assert.True(enemy);
         Host.Run(0.5f);
         Assert.False(enemy);
-        Assert.Equal(10, GameMaster.Money);
-        Assert.Equal("10", money.text);
-        Assert.Equal(200f, boss.BossHealth.value);
+        Assert.Equal(20, GameMaster.Money);
+        Assert.Equal("20", money.text);
+        Assert.Equal(100f, boss.BossHealth.value);
+    }
+
+    [Fact]
+    public void Killing_the_boss_reports_its_achievement_once()
+    {
+        PlayGamesPlatform platform = PlayGamesPlatform.Activate();
+        Social.localUser.Authenticate(null);
+        BossHealthBar bar = Wire(Add<BossHealthBar>());
+        bar.HealthBoss = 100f;
+        Enemy boss = MakeEnemy(Obj("boss"));
+        Host.Frame();
+        boss.DamageEnemy(60f);
+        Host.Frame();
+        Assert.Empty(platform.progress);
+
+        boss.DamageEnemy(60f);
+        Host.Run(1f);
+        Assert.Equal(0f, bar.BossHealth.value);
+        Assert.Equal(5.0, platform.progress["ACHIEVEMENT_ID_PLACEHOLDER"]);
     }
 
     static WaveSpawner Level(params int[] waveSizes)
@@ -707,13 +730,13 @@ public class LevelTests : Play
 
     [Theory]
     [InlineData("", 5, "Level5")]
-    [InlineData("", 12, "")]
+    [InlineData("Level8", 9, "Level9")]
     [InlineData("Level9", 12, "Level12")]
-    [InlineData("Level9", 5, "")]
-    [InlineData("Level9 Level18", 20, "Level20")]
+    [InlineData("Level9", 5, "Level5")]
+    [InlineData("Level9 Level18", 27, "Level27")]
     [InlineData("Level9 Level18 Level27", 30, "Level30")]
-    [InlineData("Level9 Level18 Level27", 20, "")]
-    public void Replay_loads_only_within_the_band_that_progress_opened(string completed, int level, string loaded)
+    [InlineData("Level9 Level18 Level27", 20, "Level20")]
+    public void Replay_loads_the_level_just_played_whatever_the_progress(string completed, int level, string loaded)
     {
         foreach (string name in completed.Split(' ', StringSplitOptions.RemoveEmptyEntries))
             MadLevelProfile.SetCompleted(name, true);

@@ -134,6 +134,13 @@ public class StoreTests : Play
         Assert.Equal(1000 - price, GameMaster.TotalMoney);
         Assert.Equal(1000 - price, PlayerPrefs.GetInt("TotalMoney"));
 
+        // A second buy while the coins still count down pays for both.
+        Host.Click(buy);
+        Host.Run(0.1f);
+        Host.Click(buy);
+        Host.Run(2.1f);
+        Assert.Equal(1000 - 3 * price, GameMaster.TotalMoney);
+
         Static(gun, ammo, cap);
         Host.Frame();
         Assert.Equal("Full Ammo", ((Text)type.GetField(buttonField + "Text").GetValue(shop)).text);
@@ -173,10 +180,16 @@ public class StoreTests : Play
         inventory.BuySlot();
         Assert.Equal(500, GameMaster.TotalMoney);
         Assert.True(inventory.Slot3.activeSelf);
+        inventory.InventorySecondGun();
         inventory.InventoryThirdGun();
         inventory.DeInventorySecondGun();
+        inventory.DeInventorySecondGun();
+        inventory.InventoryFourthGun();
+        inventory.InventoryFifthGun();
         Host.Frame();
         Assert.False(GameObject.FindGameObjectWithTag("SecondGun"));
+        Assert.Equal(new[] { "FirstGun(Clone)", "SecondGun(Clone)", "ThirdGun(Clone)", "FourthGun(Clone)" }, Spawned.names);
+        inventory.DeInventoryFourthGun();
 
         Spawned.names.Clear();
         Inventory again = Loadout();
@@ -189,14 +202,14 @@ public class StoreTests : Play
     }
 
     [Fact]
-    public void Slots_cost_strictly_more_than_1000_and_stop_at_five()
+    public void Slots_cost_1000_and_stop_at_five()
     {
         PlayerPrefs.SetInt("TotalSlot", 4);
         Inventory inventory = Loadout();
         Host.Frame();
-        GameMaster.TotalMoney = 1000;
+        GameMaster.TotalMoney = 999;
         inventory.BuySlot();
-        Assert.Equal(1000, GameMaster.TotalMoney);
+        Assert.Equal(999, GameMaster.TotalMoney);
         Assert.False(inventory.Slot5.activeSelf);
 
         GameMaster.TotalMoney = 2500;
@@ -259,10 +272,11 @@ public class StoreTests : Play
     {
         PlayerHealthUpgrade upgrade = Wire(Add<PlayerHealthUpgrade>());
         Button button = Hook(upgrade, "HealthUpgradeButton", "OnCLickOnHealthUpgrade");
-        GameMaster.TotalMoney = 250;
+        GameMaster.TotalMoney = 10000;
         Host.Frame();
-        Host.Click(button);
-        Assert.Equal(250, GameMaster.TotalMoney);
+        GameMaster.TotalMoney = 249;
+        upgrade.OnCLickOnHealthUpgrade();
+        Assert.Equal(249, GameMaster.TotalMoney);
 
         GameMaster.TotalMoney = 10000;
         foreach (int cost in new[] { 250, 500, 1000, 1500, 2000 })
@@ -390,6 +404,10 @@ public class StoreTests : Play
         Host.Frame();
         Assert.False(carousel.StoreArrowForward.activeSelf);
         Assert.True(carousel.StoreArrowBackward.activeSelf);
+        bar.value = 1f;
+        Host.Run(1f);
+        Assert.Equal(2f, carousel.Levelthumbnails[9].transform.localScale.x, 2);
+        Assert.Equal(1f, carousel.Levelthumbnails[2].transform.localScale.x, 2);
 
         carousel.OnclickOnNeedSlot();
         Assert.Equal(0.11f, bar.value);
