@@ -99,6 +99,12 @@ public class MenuTests : Play
         menu.OnclickRewardedVideo();
         Host.Run(3.1f);
         Assert.Equal(1450, GameMaster.TotalMoney);
+
+        RewardedAdInStore shop = Wire(Add<RewardedAdInStore>());
+        Host.Frame();
+        Assert.True(Host.Click(Hook(shop, "chestButton", "chestClick")));
+        Host.Run(3.1f);
+        Assert.Equal(1675, GameMaster.TotalMoney);
     }
 
     [Theory]
