@@ -13,9 +13,7 @@ public class Pausebutton : MonoBehaviour
 	{
 		string myAppKey = "YOUR_APPODEAL_APP_KEY";
 		AppodealAds.Unity.Api.Appodeal.disableLocationPermissionCheck();
-		// The second argument is an Appodeal ad-type bitmask value; show and isLoaded in
-		// OnClickOnPause use the same value.
-		AppodealAds.Unity.Api.Appodeal.initialize(myAppKey, 1);
+		AppodealAds.Unity.Api.Appodeal.initialize(myAppKey, AppodealAds.Unity.Api.Appodeal.INTERSTITIAL);
 		
 	}
 	public void OnClickOnPause()
@@ -25,8 +23,8 @@ public class Pausebutton : MonoBehaviour
 		Time.timeScale = 0f;
         // The ad is shown only if it has already loaded, so the pause menu never waits on the
         // network.
-        if(AppodealAds.Unity.Api.Appodeal.isLoaded(1)){
-		AppodealAds.Unity.Api.Appodeal.show(1);
+        if(AppodealAds.Unity.Api.Appodeal.isLoaded(AppodealAds.Unity.Api.Appodeal.INTERSTITIAL)){
+		AppodealAds.Unity.Api.Appodeal.show(AppodealAds.Unity.Api.Appodeal.INTERSTITIAL);
 		}
 		ButtonSound.Play();
 		LevelMusic.Pause();
