@@ -82,7 +82,7 @@ public class Mg35Creator : MonoBehaviour {
         
         // The gun is spawned at the holder's world pose, and SetParent keeps that world pose, so
         // it lines up with the holder.
-        Transform WeaponGun = Instantiate(Mg35Gun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform WeaponGun = Instantiate(Mg35Gun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -92,7 +92,7 @@ public class Mg35Creator : MonoBehaviour {
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(Mg35ShootPad) as GameObject;
+        shootPadInstance = Instantiate(Mg35ShootPad);
 
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
         

@@ -83,7 +83,7 @@ public class PlasmaBusterCreator : MonoBehaviour
 
         // Spawning at the holder's pose before SetParent, which keeps world position, places the
         // gun exactly on the holder.
-        Transform WeaponGun = Instantiate(PlasmaBusterGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform WeaponGun = Instantiate(PlasmaBusterGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -93,7 +93,7 @@ public class PlasmaBusterCreator : MonoBehaviour
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(PlasmaBusterShootPad) as GameObject;
+        shootPadInstance = Instantiate(PlasmaBusterShootPad);
 
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
 

@@ -82,7 +82,7 @@ public class PlasmaCanonCreator : MonoBehaviour {
 
         // Instantiating at the holder's position and rotation, then parenting with the world pose
         // kept, keeps the gun aligned with the holder.
-        Transform WeaponGun = Instantiate(PlasmaCanonGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform WeaponGun = Instantiate(PlasmaCanonGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -92,7 +92,7 @@ public class PlasmaCanonCreator : MonoBehaviour {
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(PlasmaCanonDShootPad) as GameObject;
+        shootPadInstance = Instantiate(PlasmaCanonDShootPad);
 
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
 

@@ -138,7 +138,7 @@ public class RewardedAdInStore : MonoBehaviour, AppodealAds.Unity.Common.IReward
 		
 		// With lastChestOpen still 0, as it is until the first click, the elapsed time is huge and
 		// secondsLeft is far below zero, so the chest is ready.
-		float secondsLeft = (float)(msTowait - m) / 1000.0f;
+		float secondsLeft = (msTowait - m) / 1000.0f;
 		
 		if (secondsLeft < 0)
 			if(AppodealAds.Unity.Api.Appodeal.isLoaded(AppodealAds.Unity.Api.Appodeal.REWARDED_VIDEO))

@@ -152,7 +152,7 @@ public class RewardedVideoAdButton : MonoBehaviour, AppodealAds.Unity.Common.IRe
 		
 		// msTowait − m is computed as a float, so no unsigned underflow happens before the sign
 		// test.
-		float secondsLeft = (float)(msTowait - m) / 1000.0f;
+		float secondsLeft = (msTowait - m) / 1000.0f;
 		
 		if (secondsLeft < 0)
 			return true;

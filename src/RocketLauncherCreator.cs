@@ -82,7 +82,7 @@ public class RocketLauncherCreator : MonoBehaviour {
 
         // The gun spawns at the holder's world pose, and SetParent keeps it there, so it sits on
         // the holder.
-        Transform WeaponGun = Instantiate(RocketLauncherGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform WeaponGun = Instantiate(RocketLauncherGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -92,7 +92,7 @@ public class RocketLauncherCreator : MonoBehaviour {
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(RocketLauncherShootPad) as GameObject;
+        shootPadInstance = Instantiate(RocketLauncherShootPad);
 
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
 

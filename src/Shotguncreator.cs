@@ -68,7 +68,7 @@ public class Shotguncreator : MonoBehaviour
 
         // The gun spawns at the holder's pose, then is parented with its world pose kept, so it
         // stays on the holder.
-        GameObject WeaponGun = Instantiate(Shotgun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as GameObject;
+        GameObject WeaponGun = Instantiate(Shotgun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -77,7 +77,7 @@ public class Shotguncreator : MonoBehaviour
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(ShotgunShootPad) as GameObject;
+        shootPadInstance = Instantiate(ShotgunShootPad);
         
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
         

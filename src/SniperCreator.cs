@@ -84,7 +84,7 @@ public class SniperCreator : MonoBehaviour {
 
         // Spawning at the holder's pose and parenting with the world pose kept aligns the gun with
         // the holder.
-        Transform WeaponGun = Instantiate(SniperGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform WeaponGun = Instantiate(SniperGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -93,7 +93,7 @@ public class SniperCreator : MonoBehaviour {
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(SniperShootPad) as GameObject;
+        shootPadInstance = Instantiate(SniperShootPad);
 
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
 

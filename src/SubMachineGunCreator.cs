@@ -80,7 +80,7 @@ public class SubMachineGunCreator : MonoBehaviour {
         Destroy(GameObject.FindGameObjectWithTag("RocketLauncherShootPad"));
 
         // The gun spawns at the holder's world pose, and SetParent keeps that pose.
-        Transform WeaponGun = Instantiate(Shotgun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform WeaponGun = Instantiate(Shotgun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 
         WeaponGun.transform.SetParent(Rweaponholder.transform);
 
@@ -90,7 +90,7 @@ public class SubMachineGunCreator : MonoBehaviour {
 
         GameObject shootPadInstance;
 
-        shootPadInstance = Instantiate(SubMachineGunShootPad) as GameObject;
+        shootPadInstance = Instantiate(SubMachineGunShootPad);
 
         shootPadInstance.transform.SetParent(ShootPadParent.transform);
 

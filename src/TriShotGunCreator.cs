@@ -64,10 +64,10 @@ public class TriShotGunCreator : MonoBehaviour {
         Destroy(GameObject.FindGameObjectWithTag("RocketLauncherShootPad"));
         // Spawned at the holder's pose and then parented, so the gun follows the hand. The scale
         // is reset to 1 so the holder's scale does not distort it.
-        Transform Shootgun =Instantiate (TriShotgunGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation) as Transform;
+        Transform Shootgun =Instantiate (TriShotgunGun, Rweaponholder.transform.position, Rweaponholder.transform.rotation);
 		Shootgun.transform.SetParent (Rweaponholder.transform);
 		Shootgun.transform.localScale = new Vector3 (1f, 1f, 1f);
-		GameObject shootpad = Instantiate (TriShotgunShootPad) as GameObject;
+		GameObject shootpad = Instantiate (TriShotgunShootPad);
 		// Without a parent the pad would sit outside the UI canvas and not be drawn.
 		shootpad.transform.SetParent (ShootPadParent.transform);
 	}
