@@ -49,11 +49,11 @@ public class AssaultRifle : MonoBehaviour
                 AssaultRifleAmmo = AssaultRifleAmmo - 1;
                 // Saves after every shot so the count survives quitting mid-fight.
                 PlayerPrefs.SetInt("AssaultRifleAmmo", AssaultRifleAmmo);
-                GameObject mg35Muzzle = Instantiate(AssaultRifleMuzzle, firePoint.transform.position, firePoint.transform.rotation);
-                mg35Muzzle.transform.localScale = new Vector3(1.1f, 0.75f, 1f);
+                GameObject assaultRifleMuzzle = Instantiate(AssaultRifleMuzzle, firePoint.transform.position, firePoint.transform.rotation);
+                assaultRifleMuzzle.transform.localScale = new Vector3(1.1f, 0.75f, 1f);
                 // Parented so the flash follows the barrel during its 0.1 seconds.
-                mg35Muzzle.transform.SetParent(firePoint.transform);
-                Destroy(mg35Muzzle.gameObject, 0.1f);
+                assaultRifleMuzzle.transform.SetParent(firePoint.transform);
+                Destroy(assaultRifleMuzzle.gameObject, 0.1f);
 
                 Debug.Log("we Can Shoot Bro");
 
