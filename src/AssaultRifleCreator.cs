@@ -75,7 +75,6 @@ public class AssaultRifleCreator : MonoBehaviour {
 		gunClone.transform.localScale = new Vector3 (1f, 1f, 1f);
 		
 		GameObject ShootPad = Instantiate (AssaultRifleShootPad);
-		;
 		// The pad is parented after instantiation, so it is created at the scene root first.
 		ShootPad.transform.SetParent (ShootPadParent.transform);
 	
