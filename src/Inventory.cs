@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class Inventory : MonoBehaviour {
 
 
-	private GameObject i;
+	private GameObject inventoryItem;
 	public GameObject inventoryPanel;
 	public GameObject[] inventoryclass;
 	/// <summary>
@@ -79,9 +79,9 @@ public class Inventory : MonoBehaviour {
 			// Gun 1 is restored when its saved value is 0, which is also the default for a missing
 			// key, so it appears on a fresh save while the others need 1.
 			if (InventorySaverGun1 == 0) {
-			i = Instantiate (inventoryclass [0]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [0]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 		
 			// Each restored gun takes a slot, so EmptySlotNumber ends as the slot count minus the
 			// guns rebuilt here.
@@ -89,9 +89,9 @@ public class Inventory : MonoBehaviour {
 			
 			}
 			if (InventorySaverGun2 == 1) {
-			i = Instantiate (inventoryclass [1]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [1]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			
 				EmptySlotNumber--;
 				
@@ -100,9 +100,9 @@ public class Inventory : MonoBehaviour {
 
 		if (InventorySaverGun3 == 1) {
 
-			i = Instantiate (inventoryclass [2]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [2]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 
 			EmptySlotNumber--;
 		}
@@ -110,50 +110,50 @@ public class Inventory : MonoBehaviour {
 
 		if (InventorySaverGun4 == 1) {
 
-						i = Instantiate (inventoryclass [3]);
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem = Instantiate (inventoryclass [3]);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						InventorySaverGun4 = 1;
 			EmptySlotNumber--;
 		}
 
 		if (InventorySaverGun5 == 1) {
 
-			i = Instantiate (inventoryclass [4]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [4]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			InventorySaverGun5 = 1;
 			EmptySlotNumber--;
 		}
 		if (InventorySaverGun6 == 1) {
 
-			i = Instantiate (inventoryclass [5]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [5]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			InventorySaverGun6 = 1;
 			EmptySlotNumber--;
 		}
 		if (InventorySaverGun7 == 1) {
 
-			i = Instantiate (inventoryclass [6]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [6]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			InventorySaverGun7 = 1;
 			EmptySlotNumber--;
 		}
 		if (InventorySaverGun8 == 1) {
 
-			i = Instantiate (inventoryclass [7]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [7]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			InventorySaverGun8 = 1;
 			EmptySlotNumber--;
 		}
 		if (InventorySaverGun9 == 1) {
 
-			i = Instantiate (inventoryclass [8]);
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem = Instantiate (inventoryclass [8]);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			InventorySaverGun9 = 1;
 			EmptySlotNumber--;
 		}
@@ -287,9 +287,9 @@ public class Inventory : MonoBehaviour {
 		if (EmptySlotNumber > 0 && InventorySaverGun1 != 0) {
 						// Reparenting can change the instance's scale, so it is reset to 1 after
 						// SetParent.
-						i = Instantiate (inventoryclass [0]);
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem = Instantiate (inventoryclass [0]);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						// Gun 1 is stored as 0 on equip, matching the check used when restoring it
 						// in Start.
 						InventorySaverGun1 = 0;
@@ -301,9 +301,9 @@ public class Inventory : MonoBehaviour {
 	public void InventorySecondGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun2 != 1) {
-						i = Instantiate (inventoryclass [1]);
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem = Instantiate (inventoryclass [1]);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						InventorySaverGun2 = 1;
 						PlayerPrefs.SetInt ("InventorySaverGun2", InventorySaverGun2);
 						EmptySlotNumber--;
@@ -313,10 +313,10 @@ public class Inventory : MonoBehaviour {
 	public void InventoryThirdGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun3 != 1) {
-						i = Instantiate (inventoryclass [2]);
+						inventoryItem = Instantiate (inventoryclass [2]);
 						InventorySaverGun3 = 1;
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						PlayerPrefs.SetInt ("InventorySaverGun3", InventorySaverGun3);
 						EmptySlotNumber--;
 						PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
@@ -325,10 +325,10 @@ public class Inventory : MonoBehaviour {
 	public void InventoryFourthGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun4 != 1) {
-						i = Instantiate (inventoryclass [3]);
+						inventoryItem = Instantiate (inventoryclass [3]);
 						InventorySaverGun4 = 1;
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						PlayerPrefs.SetInt ("InventorySaverGun4", InventorySaverGun4);
 						EmptySlotNumber--;
 						PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
@@ -337,10 +337,10 @@ public class Inventory : MonoBehaviour {
 	public void InventoryFifthGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun5 != 1) {
-						i = Instantiate (inventoryclass [4]);
+						inventoryItem = Instantiate (inventoryclass [4]);
 						InventorySaverGun5 = 1;
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						PlayerPrefs.SetInt ("InventorySaverGun5", InventorySaverGun5);
 						EmptySlotNumber--;
 						PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
@@ -349,10 +349,10 @@ public class Inventory : MonoBehaviour {
 	public void InventorySixthGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun6 != 1) {
-						i = Instantiate (inventoryclass [5]);
+						inventoryItem = Instantiate (inventoryclass [5]);
 						InventorySaverGun6 = 1;
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						PlayerPrefs.SetInt ("InventorySaverGun6", InventorySaverGun6);
 						EmptySlotNumber--;
 						PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
@@ -361,10 +361,10 @@ public class Inventory : MonoBehaviour {
 	public void InventorySeventhGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun7 != 1) {
-						i = Instantiate (inventoryclass [6]);
+						inventoryItem = Instantiate (inventoryclass [6]);
 						InventorySaverGun7 = 1;
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						PlayerPrefs.SetInt ("InventorySaverGun7", InventorySaverGun7);
 						EmptySlotNumber--;
 						PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
@@ -373,10 +373,10 @@ public class Inventory : MonoBehaviour {
 	public void InventoryEighthGun()
 	{
 		if (EmptySlotNumber > 0 && InventorySaverGun8 != 1) {
-						i = Instantiate (inventoryclass [7]);
+						inventoryItem = Instantiate (inventoryclass [7]);
 						InventorySaverGun8 = 1;
-						i.transform.SetParent (inventoryPanel.transform);
-						i.transform.localScale = new Vector3 (1, 1, 1);
+						inventoryItem.transform.SetParent (inventoryPanel.transform);
+						inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 						PlayerPrefs.SetInt ("InventorySaverGun8", InventorySaverGun8);
 						EmptySlotNumber--;
 						PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
@@ -386,10 +386,10 @@ public class Inventory : MonoBehaviour {
 	public void InventoryNinethGun() {
 		if (EmptySlotNumber > 0 && InventorySaverGun9 != 1)
 		{
-			i = Instantiate (inventoryclass [8]);
+			inventoryItem = Instantiate (inventoryclass [8]);
 			InventorySaverGun9 = 1;
-			i.transform.SetParent (inventoryPanel.transform);
-			i.transform.localScale = new Vector3 (1, 1, 1);
+			inventoryItem.transform.SetParent (inventoryPanel.transform);
+			inventoryItem.transform.localScale = new Vector3 (1, 1, 1);
 			PlayerPrefs.SetInt ("InventorySaverGun9", InventorySaverGun9);
 			EmptySlotNumber--;
 			PlayerPrefs.SetInt ("EmptySlotNumber", EmptySlotNumber);
